@@ -1811,7 +1811,7 @@ namespace Statika
             // The click is handled before the drag start is recorded. The toolbar is refreshed
             // only when graf2D raised ZmenaProfilu or ZmenaSil during it.
             graf2D.Click(d);
-            if (graf2D.GetStav == Graf2D.Stav.Kota)
+            if ((graf2D.GetStav == Graf2D.Stav.Kota) || (graf2D.GetStav == Graf2D.Stav.KotaD))
             {
                 if (graf2D.NactiHodnotuKoty)
                 {
