@@ -516,6 +516,8 @@ namespace Statika
             // 
             this.TP1.Name = "TP1";
             this.TP1.Size = new System.Drawing.Size(50, 31);
+            // Mono sizes a ToolStripTextBox to its text, so an empty size box would vanish.
+            this.TP1.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
             this.TP1.Text = "10";
             this.TP1.TextChanged += new System.EventHandler(this.TP1_TextChanged);
             // 
@@ -557,6 +559,7 @@ namespace Statika
             // 
             this.TP2.Name = "TP2";
             this.TP2.Size = new System.Drawing.Size(50, 31);
+            this.TP2.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
             this.TP2.Text = "10";
             this.TP2.Visible = false;
             this.TP2.TextChanged += new System.EventHandler(this.TP2_TextChanged);
@@ -573,6 +576,7 @@ namespace Statika
             // 
             this.TP3.Name = "TP3";
             this.TP3.Size = new System.Drawing.Size(50, 31);
+            this.TP3.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
             this.TP3.Text = "10";
             this.TP3.TextChanged += new System.EventHandler(this.TP3_TextChanged);
             // 
@@ -587,6 +591,7 @@ namespace Statika
             // 
             this.TP4.Name = "TP4";
             this.TP4.Size = new System.Drawing.Size(50, 31);
+            this.TP4.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
             this.TP4.Text = "10";
             this.TP4.Visible = false;
             this.TP4.TextChanged += new System.EventHandler(this.TP4_TextChanged);

@@ -8,9 +8,12 @@ namespace StatikaTests
     //Pravidla editoru: koty, poradi vyberu, ulozeni a mazani
     public class Graf2DTesty
     {
+        //Bitmapa musi zit dele nez jeji Graphics
+        private static Bitmap obraz = new Bitmap(1200, 350);
+
         private static Graf2D Novy(bool je2D)
         {
-            return new Graf2D(new Vec2D(1200, 350), new Vec2D(600, 175), Graphics.FromImage(new Bitmap(1200, 350)), je2D);
+            return new Graf2D(new Vec2D(1200, 350), new Vec2D(600, 175), Graphics.FromImage(obraz), je2D);
         }
 
         private static void Klik(Graf2D g, float u, float v)

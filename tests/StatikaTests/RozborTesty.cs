@@ -39,9 +39,12 @@ namespace StatikaTests
             return c;
         }
 
+        //Bitmapa musi zit dele nez jeji Graphics
+        private static Bitmap obraz = new Bitmap(10, 10);
+
         private static Rozbor Novy(Curve c, bool je2D, Graphics g = null)
         {
-            return new Rozbor(new Vec2D(1200, je2D ? 1800 : 3600), new Vec2D(1200, 350), g ?? Graphics.FromImage(new Bitmap(10, 10)),
+            return new Rozbor(new Vec2D(1200, je2D ? 1800 : 3600), new Vec2D(1200, 350), g ?? Graphics.FromImage(obraz),
                 c, je2D, 3, je2D ? 6 : 12);
         }
 
