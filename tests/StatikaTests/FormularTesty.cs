@@ -148,6 +148,11 @@ namespace StatikaTests
                 Assert.False(c.Sily[2].Kolma);
                 Assert.Equal(new[] { -0.707f, 0.707f }, new[] { c.Sily[2].smer.x, c.Sily[2].smer.y }, new Blizko(0.01f));
                 Assert.Equal("250", f.Pole<ToolStripTextBox>("TSily").Text);
+                f.Klavesa(Keys.Escape);
+                f.Pole<ToolStripTextBox>("TSily").Text = "40";
+                f.Klik(100, 0);
+                Assert.Equal(250, f.Vykres.Sily[0].Hodnota);
+                Assert.Equal("250", f.Pole<ToolStripTextBox>("TSily").Text);
             }
         }
 
