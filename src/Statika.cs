@@ -1324,6 +1324,7 @@ namespace Statika
             Vec2D scale;
             scale = new Vec2D(graf2D.Size);
 
+            rozborActiv = false;
             rozbor = new Rozbor(velikost, scale, panelStRozbor.CreateGraphics(),
                 graf2D.GetCurve(), soucastJe2D, graf2D.Rovina, pocetVypisu);
             
@@ -1875,13 +1876,16 @@ namespace Statika
 
         private void gBBOK_Click(object sender, EventArgs e)
         {
-            // The box is hidden and focus returned to the panel before parsing. float.Parse throws
-            // on empty or non-numeric text. In that case HodnotaKoty keeps its previous value and
-            // NactiHodnotuKoty stays true.
+            // The box is hidden and focus returned to the panel before parsing. On empty or
+            // non-numeric text HodnotaKoty keeps its previous value and NactiHodnotuKoty stays true.
+            float hodnota;
             gBKota.Visible = false;
             panelSt2D.Focus();
-            graf2D.HodnotaKoty = float.Parse(gBTBDelka.Text);
-            graf2D.NactiHodnotuKoty = false;            
+            if (float.TryParse(gBTBDelka.Text, out hodnota))
+            {
+                graf2D.HodnotaKoty = hodnota;
+                graf2D.NactiHodnotuKoty = false;
+            }
         }
 
         private void dimensionToolStripMenuItem_Click(object sender, EventArgs e)

@@ -58,6 +58,13 @@ namespace StatikaTests
                 Usecka u = f.Vykres.Usecky[0];
                 Assert.Equal(200, (u.B - u.A).Norm(), 2);
 
+                f.Klik(u.B.x / 2, u.B.y / 2);
+                f.Pole<TextBox>("gBTBDelka").Text = "";
+                f.Volej("gBBOK_Click");
+                Assert.Equal(200, (u.B - u.A).Norm(), 2);
+                Assert.True(f.Graf.NactiHodnotuKoty);
+                f.Klavesa(Keys.Escape);
+
                 f.Volej("tSB4KotaXYZ_Click");
                 f.Klik(u.B.x / 2, u.B.y / 2);
                 Assert.True(f.Pole<GroupBox>("gBKota").Visible);
@@ -268,6 +275,7 @@ namespace StatikaTests
                 f.Klavesa(Keys.Delete);
                 f.Volej("buttonRozbor_Click");
                 Assert.Equal("", f.Pole<RichTextBox>("rTBRozbor").Text);
+                Assert.False(f.Pole<bool>("rozborActiv"));
             }
         }
 
