@@ -80,7 +80,7 @@ namespace Statika
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelOrto;
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem newToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem new3DToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem loadToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
@@ -107,8 +107,8 @@ namespace Statika
         private System.Windows.Forms.RichTextBox rTBRozbor;
         private System.Windows.Forms.ToolStripMenuItem new2DToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem dimensionToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem dToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem dToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem dimension2DToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dimension3DToolStripMenuItem;
         private System.Windows.Forms.ToolStripStatusLabel tSSLDimenze;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
@@ -146,14 +146,14 @@ namespace Statika
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.new2DToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.newToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.new3DToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.loadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dimensionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.dToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.dToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.dimension2DToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dimension3DToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.panelSt2D = new System.Windows.Forms.Panel();
@@ -240,7 +240,7 @@ namespace Statika
             // 
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.new2DToolStripMenuItem,
-            this.newToolStripMenuItem,
+            this.new3DToolStripMenuItem,
             this.saveToolStripMenuItem,
             this.loadToolStripMenuItem,
             this.exitToolStripMenuItem});
@@ -255,12 +255,12 @@ namespace Statika
             this.new2DToolStripMenuItem.Text = "New 2D";
             this.new2DToolStripMenuItem.Click += new System.EventHandler(this.new2DToolStripMenuItem_Click);
             // 
-            // newToolStripMenuItem
+            // new3DToolStripMenuItem
             // 
-            this.newToolStripMenuItem.Name = "newToolStripMenuItem";
-            this.newToolStripMenuItem.Size = new System.Drawing.Size(122, 22);
-            this.newToolStripMenuItem.Text = "New 3D";
-            this.newToolStripMenuItem.Click += new System.EventHandler(this.newToolStripMenuItem_Click);
+            this.new3DToolStripMenuItem.Name = "new3DToolStripMenuItem";
+            this.new3DToolStripMenuItem.Size = new System.Drawing.Size(122, 22);
+            this.new3DToolStripMenuItem.Text = "New 3D";
+            this.new3DToolStripMenuItem.Click += new System.EventHandler(this.new3DToolStripMenuItem_Click);
             // 
             // saveToolStripMenuItem
             // 
@@ -281,7 +281,7 @@ namespace Statika
             this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
             this.exitToolStripMenuItem.Size = new System.Drawing.Size(122, 22);
             this.exitToolStripMenuItem.Text = "Exit";
-            this.exitToolStripMenuItem.Click += new System.EventHandler(this.extitToolStripMenuItem_Click);
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
             // optionsToolStripMenuItem
             // 
@@ -294,28 +294,28 @@ namespace Statika
             // dimensionToolStripMenuItem
             // 
             this.dimensionToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.dToolStripMenuItem,
-            this.dToolStripMenuItem1});
+            this.dimension2DToolStripMenuItem,
+            this.dimension3DToolStripMenuItem});
             this.dimensionToolStripMenuItem.Name = "dimensionToolStripMenuItem";
             this.dimensionToolStripMenuItem.Size = new System.Drawing.Size(133, 22);
             this.dimensionToolStripMenuItem.Text = "Dimension";
             this.dimensionToolStripMenuItem.Click += new System.EventHandler(this.dimensionToolStripMenuItem_Click);
             // 
-            // dToolStripMenuItem
+            // dimension2DToolStripMenuItem
             // 
-            this.dToolStripMenuItem.Checked = true;
-            this.dToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.dToolStripMenuItem.Name = "dToolStripMenuItem";
-            this.dToolStripMenuItem.Size = new System.Drawing.Size(98, 22);
-            this.dToolStripMenuItem.Text = "2D";
-            this.dToolStripMenuItem.Click += new System.EventHandler(this.dToolStripMenuItem_Click);
+            this.dimension2DToolStripMenuItem.Checked = true;
+            this.dimension2DToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.dimension2DToolStripMenuItem.Name = "dimension2DToolStripMenuItem";
+            this.dimension2DToolStripMenuItem.Size = new System.Drawing.Size(98, 22);
+            this.dimension2DToolStripMenuItem.Text = "2D";
+            this.dimension2DToolStripMenuItem.Click += new System.EventHandler(this.dimension2DToolStripMenuItem_Click);
             // 
-            // dToolStripMenuItem1
+            // dimension3DToolStripMenuItem
             // 
-            this.dToolStripMenuItem1.Name = "dToolStripMenuItem1";
-            this.dToolStripMenuItem1.Size = new System.Drawing.Size(98, 22);
-            this.dToolStripMenuItem1.Text = "3D";
-            this.dToolStripMenuItem1.Click += new System.EventHandler(this.dToolStripMenuItem1_Click);
+            this.dimension3DToolStripMenuItem.Name = "dimension3DToolStripMenuItem";
+            this.dimension3DToolStripMenuItem.Size = new System.Drawing.Size(98, 22);
+            this.dimension3DToolStripMenuItem.Text = "3D";
+            this.dimension3DToolStripMenuItem.Click += new System.EventHandler(this.dimension3DToolStripMenuItem_Click);
             // 
             // helpToolStripMenuItem
             // 
@@ -482,7 +482,7 @@ namespace Statika
             this.tSDDBTvar.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tSDDBTvar.Name = "tSDDBTvar";
             this.tSDDBTvar.Size = new System.Drawing.Size(37, 28);
-            this.tSDDBTvar.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.toolStripSplitButton1_DropDownItemClicked);
+            this.tSDDBTvar.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.tSDDBTvar_DropDownItemClicked);
             // 
             // tSMITvarKruh
             // 
@@ -614,7 +614,7 @@ namespace Statika
             this.tSDDBVazby.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tSDDBVazby.Name = "tSDDBVazby";
             this.tSDDBVazby.Size = new System.Drawing.Size(37, 28);
-            this.tSDDBVazby.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.tSSBVazby_DropDownItemClicked);
+            this.tSDDBVazby.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.tSDDBVazby_DropDownItemClicked);
             // 
             // tSMIPodpora
             // 
@@ -888,7 +888,7 @@ namespace Statika
             this.KeyPreview = true;
             this.Name = "Statika";
             this.Text = "Statika";
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form1_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Statika_KeyDown);
             this.menuStrip.ResumeLayout(false);
             this.menuStrip.PerformLayout();
             this.panelSt2D.ResumeLayout(false);
@@ -903,18 +903,18 @@ namespace Statika
             this.PerformLayout();
         }
 
-        private void newToolStripMenuItem_Click(object sender, EventArgs e)
+        private void new3DToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Vec2D velikost, start;
             velikost = new Vec2D(panelSt2D.Size.Width, panelSt2D.Size.Height);
             // start is the panel centre, so a 1200 × 350 panel gives (600, 175).
             start = new Vec2D(0.5f * velikost);
             soucastJe2D = false;
-            // graf2D must be assigned before dToolStripMenuItem1_Click, because that handler goes
-            // through tSSLRovinaXY_Click and sets graf2D.Rovina.
+            // graf2D must be assigned before dimension3DToolStripMenuItem_Click, because that
+            // handler goes through tSSLRovinaXY_Click and sets graf2D.Rovina.
             graf2D = new Graf2D(velikost, start, panelSt2D.CreateGraphics(), soucastJe2D);
             panelSt2D.Visible = true;
-            dToolStripMenuItem1_Click(sender, e);
+            dimension3DToolStripMenuItem_Click(sender, e);
             graf3DActiv = false;
             rozborActiv = false;
         }
@@ -925,11 +925,11 @@ namespace Statika
             velikost = new Vec2D(panelSt2D.Size.Width, panelSt2D.Size.Height);
             start = new Vec2D(0.5f * velikost);
             soucastJe2D = true;
-            // graf2D must be assigned before dToolStripMenuItem_Click, because that handler goes
-            // through tSSLRovinaXY_Click and sets graf2D.Rovina.
+            // graf2D must be assigned before dimension2DToolStripMenuItem_Click, because that
+            // handler goes through tSSLRovinaXY_Click and sets graf2D.Rovina.
             graf2D = new Graf2D(velikost, start, panelSt2D.CreateGraphics(), soucastJe2D);
             panelSt2D.Visible = true;
-            dToolStripMenuItem_Click(sender, e);            
+            dimension2DToolStripMenuItem_Click(sender, e);            
             // A new drawing clears both flags, so the Paint handlers stop calling the previous
             // graf3D and rozbor.
             graf3DActiv = false;
@@ -961,18 +961,18 @@ namespace Statika
             }
         }
 
-        private void extitToolStripMenuItem_Click(object sender, EventArgs e)
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             System.Windows.Forms.Application.Exit();
         }
 
         //DIMENZE 2D - MENU
-        private void dToolStripMenuItem_Click(object sender, EventArgs e)
+        private void dimension2DToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Going to 2D resets the plane to XY, hides the XZ and YZ planes and the Mk item, and
             // switches the file dialogs to *.2D.
-            dToolStripMenuItem.Checked = true;
-            dToolStripMenuItem1.Checked = false;
+            dimension2DToolStripMenuItem.Checked = true;
+            dimension3DToolStripMenuItem.Checked = false;
             tSSLDimenze.Text = "2D";
             soucastJe2D = true;
             tSSLRovinaXY_Click(sender, e);
@@ -986,12 +986,12 @@ namespace Statika
         }
 
         //DIMENZE 3D - MENU
-        private void dToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void dimension3DToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Going to 3D resets the plane to XY, makes XZ and YZ selectable, offers Mk, and
             // switches the file dialogs to *.3D.
-            dToolStripMenuItem.Checked = false;
-            dToolStripMenuItem1.Checked = true;
+            dimension2DToolStripMenuItem.Checked = false;
+            dimension3DToolStripMenuItem.Checked = true;
             tSSLDimenze.Text = "3D";
             soucastJe2D = false;
             tSSLRovinaXY_Click(sender, e);
@@ -1050,7 +1050,7 @@ namespace Statika
 
 
         //VYBER PROFILU
-        private void toolStripSplitButton1_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void tSDDBTvar_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             graf2D.ZmenaProfilu = false;
             ClassLibraryStatika.Profile profil = new ClassLibraryStatika.Profile(graf2D.Profil);
@@ -1152,7 +1152,7 @@ namespace Statika
             } 
         }
 
-        private void tSSBVazby_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void tSDDBVazby_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             // This switch matches on item Name, and the support type is set before the state.
             // tSMIPosuvnaRotacni starts hidden in the designer, so its case runs only if that item
@@ -1251,7 +1251,7 @@ namespace Statika
         }
 
 
-        private void Form1_KeyDown(object sender, KeyEventArgs e)
+        private void Statika_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is set on the form, so Escape and Delete reach graf2D even while a
             // toolbar text box or the dimension box has focus.
@@ -1468,11 +1468,11 @@ namespace Statika
             // and file filters change together.
             if (soucastJe2D)
             {
-                dToolStripMenuItem1_Click(sender, e);
+                dimension3DToolStripMenuItem_Click(sender, e);
             }
             else
             {
-                dToolStripMenuItem_Click(sender, e);
+                dimension2DToolStripMenuItem_Click(sender, e);
             }       
         }
 

@@ -47,7 +47,7 @@ namespace StatikaTests
 
         public void Klavesa(Keys k)
         {
-            Volej("Form1_KeyDown", new KeyEventArgs(k));
+            Volej("Statika_KeyDown", new KeyEventArgs(k));
         }
 
         //Mys v bode (u, v) roviny v mm

@@ -17,7 +17,7 @@ namespace StatikaTests
                 Assert.True(f.Pole<Panel>("panelSt2D").Visible);
                 Assert.Equal(Graf2D.Stav.Vyber, f.Graf.GetStav);
                 Assert.Empty(f.Vykres.Body);
-                f.Volej("newToolStripMenuItem_Click");
+                f.Volej("new3DToolStripMenuItem_Click");
                 Assert.Equal("3D", f.Pole<ToolStripStatusLabel>("tSSLDimenze").Text);
                 Assert.True(f.Pole<ToolStripStatusLabel>("tSSLRovinaXZ").Visible);
                 f.Volej("new2DToolStripMenuItem_Click");
@@ -84,7 +84,7 @@ namespace StatikaTests
                 f.Prut(0, 0, 100, 0);
                 f.Klavesa(Keys.Escape);
                 f.Klik(50, 0);
-                f.Vyber("toolStripSplitButton1_DropDownItemClicked", "tSMITvarObdelnik");
+                f.Vyber("tSDDBTvar_DropDownItemClicked", "tSMITvarObdelnik");
                 f.Pole<ToolStripTextBox>("TP1").Text = "20";
                 f.Pole<ToolStripTextBox>("TP2").Text = "10";
                 f.Vyber("tSDDBRovnost_DropDownItemClicked", "tSMINekonstantni");
@@ -115,7 +115,7 @@ namespace StatikaTests
                 }
                 for (int i = 0; i < 4; i++)
                 {
-                    f.Vyber("tSSBVazby_DropDownItemClicked", polozky[i]);
+                    f.Vyber("tSDDBVazby_DropDownItemClicked", polozky[i]);
                     f.Klik(100 * i, 0);
                 }
                 f.Klik(0, 0);
@@ -131,7 +131,7 @@ namespace StatikaTests
         {
             using (Formular f = new Formular())
             {
-                f.Volej("newToolStripMenuItem_Click");
+                f.Volej("new3DToolStripMenuItem_Click");
                 f.Volej("toolStripStatusLabelKrok_Click");
                 f.Prut(0, 0, 100, 0);
                 f.Vyber("tSDDBSily_DropDownItemClicked", "tSMIF");
@@ -198,7 +198,7 @@ namespace StatikaTests
         {
             using (Formular f = new Formular())
             {
-                f.Volej("newToolStripMenuItem_Click");
+                f.Volej("new3DToolStripMenuItem_Click");
                 f.Volej("toolStripStatusLabelKrok_Click");
                 f.Volej("tSB1Bod_Click");
                 f.Volej("tSSLRovinaXZ_Click");
@@ -221,7 +221,7 @@ namespace StatikaTests
             using (Formular f = new Formular())
             {
                 f.Prut(0, 0, 100, 0);
-                f.Vyber("tSSBVazby_DropDownItemClicked", "tSMIVetknuti");
+                f.Vyber("tSDDBVazby_DropDownItemClicked", "tSMIVetknuti");
                 f.Klik(0, 0);
                 f.Vyber("tSDDBSily_DropDownItemClicked", "tSMIF");
                 f.Klik(100, 0);
@@ -258,9 +258,9 @@ namespace StatikaTests
                 f.Volej("toolStripStatusLabelKrok_Click");
                 f.Prut(-500, 0, -100, 0);
                 f.Prut(-100, 0, 500, 0);
-                f.Vyber("tSSBVazby_DropDownItemClicked", "tSMIRotacni");
+                f.Vyber("tSDDBVazby_DropDownItemClicked", "tSMIRotacni");
                 f.Klik(-500, 0);
-                f.Vyber("tSSBVazby_DropDownItemClicked", "tSMIPodpora");
+                f.Vyber("tSDDBVazby_DropDownItemClicked", "tSMIPodpora");
                 f.Klik(500, 0);
                 f.Vyber("tSDDBSily_DropDownItemClicked", "tSMIF");
                 f.Klik(-100, 0);
@@ -283,7 +283,7 @@ namespace StatikaTests
         public void Exit()
         {
             Formular f = new Formular();
-            f.Volej("extitToolStripMenuItem_Click");
+            f.Volej("exitToolStripMenuItem_Click");
             Assert.False(f.F.Visible);
         }
 
