@@ -908,7 +908,7 @@ namespace Statika
             Vec2D velikost, start;
             velikost = new Vec2D(panelSt2D.Size.Width, panelSt2D.Size.Height);
             // start is the panel centre, so a 1200 × 350 panel gives (600, 175).
-            start = new Vec2D(0.5f * velikost);
+            start = 0.5f * velikost;
             soucastJe2D = false;
             // graf2D must be assigned before dimension3DToolStripMenuItem_Click, because that
             // handler goes through tSSLRovinaXY_Click and sets graf2D.Rovina.
@@ -923,7 +923,7 @@ namespace Statika
         {
             Vec2D velikost, start;
             velikost = new Vec2D(panelSt2D.Size.Width, panelSt2D.Size.Height);
-            start = new Vec2D(0.5f * velikost);
+            start = 0.5f * velikost;
             soucastJe2D = true;
             // graf2D must be assigned before dimension2DToolStripMenuItem_Click, because that
             // handler goes through tSSLRovinaXY_Click and sets graf2D.Rovina.
@@ -938,26 +938,19 @@ namespace Statika
 
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            String cestaK = System.Environment.CurrentDirectory + "\\sou1.txt";
-
-            // cestaK is replaced by the chosen file. On Cancel nothing is written.
+            // On Cancel nothing is written.
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                cestaK = saveFileDialog1.FileName;
-                graf2D.Save(cestaK);
+                graf2D.Save(saveFileDialog1.FileName);
             }
         }
 
         private void loadToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
-            String cestaK = System.Environment.CurrentDirectory + "\\sou1.txt";
-
-            // cestaK is replaced by the chosen file. On Cancel graf2D is left as it is.
+            // On Cancel graf2D is left as it is.
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                cestaK = openFileDialog1.FileName;
-                graf2D.Load(cestaK);
+                graf2D.Load(openFileDialog1.FileName);
             }
         }
 
@@ -1025,12 +1018,11 @@ namespace Statika
             // the typed one.
             graf2D.SetStav = Graf2D.Stav.Kota;
             if (graf2D.NactiHodnotuKoty) {
-                float delka = 20;
                 gBKota.Visible = true;
                 gBKota.Location = new System.Drawing.Point(200, 200);
                 gBKota.Focus();
                 gBTBDelka.Focus();
-                graf2D.HodnotaKoty = delka;
+                graf2D.HodnotaKoty = 20;
             }            
         }
 
@@ -1039,12 +1031,11 @@ namespace Statika
             graf2D.SetStav = Graf2D.Stav.KotaD;
             if (graf2D.NactiHodnotuKoty)
             {
-                float delka = 20;
                 gBKota.Visible = true;
                 gBKota.Location = new System.Drawing.Point(200, 200);
                 gBKota.Focus();
                 gBTBDelka.Focus();
-                graf2D.HodnotaKoty = delka;
+                graf2D.HodnotaKoty = 20;
             }
         }
 
@@ -1053,7 +1044,6 @@ namespace Statika
         private void tSDDBTvar_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             graf2D.ZmenaProfilu = false;
-            ClassLibraryStatika.Profile profil = new ClassLibraryStatika.Profile(graf2D.Profil);
             // This switch matches on the item's displayed Text, including the Czech diacritics.
             // The other drop-downs match on Name. Changing a caption here means the click no
             // longer selects that shape.
@@ -1352,7 +1342,6 @@ namespace Statika
                 // reakce holds the system row by row. There are pocet equations, 3 in 2D and 6 in
                 // 3D. Columns 0 to pocet-1 are printed as A, column pocet as X and column pocet+1
                 // as b. The array is therefore pocet × (pocet+2), for example 3 × 5 in 2D.
-                reakce = new float[pocet, pocet + 2];
                 reakce = rozbor.VazboveReakce();
 
                 rTBRozbor.AppendText("\n");
@@ -1753,8 +1742,7 @@ namespace Statika
             // this refresh.
             graf2D.ZmenaSil = false;
 
-            ClassLibraryStatika.Sila curSila = new ClassLibraryStatika.Sila();
-            curSila = graf2D.GetStavSil();
+            ClassLibraryStatika.Sila curSila = graf2D.GetStavSil();
 
             // This write fires TSily_TextChanged, which parses the text and passes it back to
             // graf2D.SetStavSily.
@@ -1821,12 +1809,11 @@ namespace Statika
             {
                 if (graf2D.NactiHodnotuKoty)
                 {
-                    float delka = 20;
                     gBKota.Visible = true;
                     gBKota.Location = new System.Drawing.Point(200, 200);
                     gBKota.Focus();
                     gBTBDelka.Focus();
-                    graf2D.HodnotaKoty = delka;
+                    graf2D.HodnotaKoty = 20;
                 }
             }
             if (graf2D.ZmenaProfilu)
